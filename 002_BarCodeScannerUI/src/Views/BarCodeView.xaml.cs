@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace BarCodeScannerUI.Views
+{
+    public partial class BarCodeView : ContentPage
+    {
+        /// <summary>
+        /// Bindings in the XAML expect a BindingContext exposing ScanCode and Scan.
+        /// </summary>
+        public BarCodeView()
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace AlbeNia.UI.Views
+{
+    public partial class ProceduresListView : ContentPage
+    {
+        public ProceduresListView()
+        {
+            // An exception from InitializeComponent is caught, so construction still completes.
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception ex)
+            {
+                var s = ex.Message;
+            }
+        }
+    }
+}

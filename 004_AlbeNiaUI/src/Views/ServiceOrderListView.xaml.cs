@@ -1,0 +1,17 @@
+using AlbeNia.UI.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace AlbeNia.UI.Views
+{
+    public partial class ServiceOrderListView : ContentPage
+    {
+        /// <summary>
+        /// Layout comes from the XAML; this constructor sets no binding context.
+        /// </summary>
+        public ServiceOrderListView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace AlbeNia.Android
+{
+    public class BarcodeScannerBootstrap
+    {
+        public BarcodeScannerBootstrap()
+        {
+            // Creating the instance is enough; its return value is not kept.
+            new BarCodeScanner.BarCodeScanner();
+        }
+    }
+}
