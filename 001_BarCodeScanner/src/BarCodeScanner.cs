@@ -4,6 +4,8 @@ using System;
 using System.Threading.Tasks;
 using System.Linq;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BarCodeScanner.BarCodeScanner))]
+
 namespace BarCodeScanner
 {
     public class BarCodeScanner : IBarCodeScanner

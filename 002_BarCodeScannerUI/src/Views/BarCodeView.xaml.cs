@@ -9,6 +9,7 @@ namespace BarCodeScannerUI.Views
         /// </summary>
         public BarCodeView()
         {
+            InitializeComponent();
         }
     }
 }

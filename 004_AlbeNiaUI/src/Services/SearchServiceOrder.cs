@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using BarCodeScanner;
 using AlbeNia.Core.IOC;
-using AlbeNia.Core.Logging;
 using AlbeNia.Core.ViewModels;
 using AlbeNia.UI.Interfaces;
 using AlbeNia.UI.ViewModels;
@@ -53,7 +52,7 @@ namespace AlbeNia.UI.Services
                 if (int.TryParse(serviceOrder, out serviceOrderId) && serviceOrderId > 0)
                 {
                     var navigationService = Resolver.Resolve<IHomePageNavigation>();
-                    var eventArgs = new ServiceOrderEventArgs("Searching by Id", serviceOrdersById: serviceOrderId);
+                    var eventArgs = new ServiceOrderEventArgs("Searching by Id", null, serviceOrderId);
                     navigationService.NavigateTo(null, typeof(ServiceOrderListVM), eventArgs);
                 }
             }

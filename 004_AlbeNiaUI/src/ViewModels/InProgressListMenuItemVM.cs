@@ -21,7 +21,7 @@ namespace AlbeNia.UI.ViewModels
             {
                 // Opens the same paged order list with the in-progress search type, titled with
                 // this entry's title.
-                var args = new ServiceOrderEventArgs(Title, null, ServiceOrderSearchType.ByInProgressOrders);
+                var args = new ServiceOrderEventArgs(Title, null, ServiceOrderSearchType.InProgressAppointmentMet);
                 homePageNavigation.NavigateTo(this, typeof(ServiceOrderListVM), args);
             }
         }

@@ -1,11 +1,9 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Valdevex.Eol.MobileWebService.Client;
 using AlbeNia.Core.IOC;
 using AlbeNia.Services.Interfaces;
 using AlbeNia.UI.Interfaces;
-using AlbeNia.UI.Pages;
 using Xamarin.Forms;
 
 namespace AlbeNia.UI.ViewModels

@@ -57,7 +57,7 @@ namespace AlbeNia.UI.ViewModels
 
         private void OnMenuSelected(MenuItemVM menuItemVM)
         {
-           
+            menuItemVM?.OnSelectedCommand.Execute(null);
         }
     }
 }

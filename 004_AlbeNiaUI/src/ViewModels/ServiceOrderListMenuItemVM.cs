@@ -31,8 +31,8 @@ namespace AlbeNia.UI.ViewModels
                 // The title becomes the list page title through ServiceOrderListVM.Init; the data
                 // context is null.
                 var args = new ServiceOrderEventArgs(Title, null, _scheduled ?
-                    ServiceOrderSearchType.ByScheduledOrder :
-                    ServiceOrderSearchType.ByUnscheduledOrder);
+                    ServiceOrderSearchType.Scheduled :
+                    ServiceOrderSearchType.Unscheduled);
                 homePageNavigation.NavigateTo(this, typeof(ServiceOrderListVM), args);
             }
         }

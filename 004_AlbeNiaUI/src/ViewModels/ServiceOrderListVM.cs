@@ -30,7 +30,7 @@ namespace AlbeNia.UI.ViewModels
         public ServiceOrderEventArgs(string title, object dataContext, string firstName, string lastName)
             : base(title, dataContext)
         {
-            SearchType = ServiceOrderSearchType.ByOccupantName;
+            SearchType = ServiceOrderSearchType.BasicSearch;
             FirstName = firstName;
             LastName = lastName;
         }
@@ -38,7 +38,7 @@ namespace AlbeNia.UI.ViewModels
         public ServiceOrderEventArgs(string title, object dataContext, int serviceOrderUid)
             : base(title, dataContext)
         {
-            SearchType = ServiceOrderSearchType.ByServiceOrderUid;
+            SearchType = ServiceOrderSearchType.ServiceOrder;
             ServiceOrderUID = serviceOrderUid;
         }
 

@@ -1,7 +1,6 @@
 using System;
 using AlbeNia.UI.ViewModels;
 using Xamarin.Forms;
-using AlbeNia.Core.Logging;
 using AlbeNia.UI.Controls;
 using System.IO;
 

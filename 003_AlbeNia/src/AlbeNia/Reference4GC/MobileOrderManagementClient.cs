@@ -135,18 +135,6 @@ namespace AlbeNia.Reference4GC {
         public MobileOrderManagementClient() {
         }
         
-        public MobileOrderManagementClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        public MobileOrderManagementClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public MobileOrderManagementClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
         public MobileOrderManagementClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }

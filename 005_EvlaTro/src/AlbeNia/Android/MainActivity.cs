@@ -24,6 +24,7 @@ namespace AlbeNia.Android
             // FLAG_SECURE blocks screenshots and hides the app contents in the recent-apps list.
             this.Window.SetFlags(WindowManagerFlags.Secure, WindowManagerFlags.Secure);
 
+            new BarcodeScannerBootstrap();
             global::Xamarin.Forms.Forms.Init(this, bundle);
             AppDomain.CurrentDomain.UnhandledException += HandleUnhandledException;
             // Accepts a server certificate only when the platform reported no SSL policy error.

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using AlbeNia.Reference4GC;
 
 namespace AlbeNia.Services.Proxy
 {

@@ -62,7 +62,7 @@ namespace AlbeNia.Services.Services
         {
             var success = false;
 
-            var userSettings = IOC.Resolver.Resolve<IUserSettings>() as IUserSettings;
+            var userSettings = Resolver.Resolve<IUserSettings>() as IUserSettings;
             if(userSettings != null)
             {
                 // The URL is read once, when the client is built. Toggling UseProdURL has no

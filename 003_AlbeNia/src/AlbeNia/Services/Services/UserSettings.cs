@@ -65,7 +65,8 @@ namespace AlbeNia.Services.Services
         /// <value>URL as a string value.</value>
         public string TestServiceUrlDefault
         {
-            get { return "https://mobileinterface-test.example/Services/MobileOrderManagement.svc"; }
+            // ALBENIA_TEST_SERVICE_URL, when set, points the test server at this machine.
+            get { return System.Environment.GetEnvironmentVariable("ALBENIA_TEST_SERVICE_URL") ?? "https://mobileinterface-test.example/Services/MobileOrderManagement.svc"; }
         }
 
         /// <summary>
@@ -141,7 +142,7 @@ namespace AlbeNia.Services.Services
         {
             // When no device service is resolved, the constructor defaults stay in place and
             // nothing is read.
-            var deviceService = IOC.Resolver.Resolve<IDeviceService>() as IDeviceService;
+            var deviceService = Resolver.Resolve<IDeviceService>() as IDeviceService;
             if(deviceService != null)
             {
                 var strXML = deviceService.LoadTextFile(XML_FILENAME);
@@ -170,7 +171,7 @@ namespace AlbeNia.Services.Services
         /// </summary>
         private void SaveSettings()
         {
-            var deviceService =  IOC.Resolver.Resolve<IDeviceService> () as IDeviceService;
+            var deviceService =  Resolver.Resolve<IDeviceService> () as IDeviceService;
             if(deviceService != null)
             {
                 XmlSerializer ser = new XmlSerializer (typeof(RallaTiaSettings));

@@ -55,6 +55,12 @@ namespace Valdevex.Eol.MobileWebService.Models {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         NotPerformed = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Unknown = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        IndeterminateNA = 4,
     }
 }
 
@@ -200,6 +206,7 @@ namespace Valdevex.Eol.MobileWebService.Models {
     }
 }
 
+namespace AlbeNia.Reference4GC {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ServiceModel.ServiceContractAttribute(ConfigurationName="IMobileOrderManagement")]
 public interface IMobileOrderManagement {
@@ -298,6 +305,7 @@ public interface IMobileOrderManagement {
     System.IAsyncResult BeginVerifyClientVersion(Valdevex.Eol.MobileWebService.Models.DeviceType device, string clientVersion, System.AsyncCallback callback, object asyncState);
     
     bool EndVerifyClientVersion(System.IAsyncResult result);
+}
 }
 
 namespace AlbeNia.Services.Interfaces
