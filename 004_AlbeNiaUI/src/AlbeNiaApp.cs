@@ -106,6 +106,9 @@ namespace AlbeNia.UI
                 RegisterPlatformDependencies();
 
                 Resolver.SetResolver(DependencyContainer.GetResolver());
+                // A saved demo mode takes effect at start, as Apply does in the settings.
+                if (Resolver.Resolve<IUserSettings>().IsDemoMode)
+                    DependencyContainer.RegisterSingle<IRallaTiaService, RallaTiaMockService>();
             }
         }
     }

@@ -103,7 +103,8 @@ namespace AlbeNia.UI.ViewModels
             IsBusy = true;
             try
             {
-                var userProfile = await RallaTiaService.Login(_username, _password);
+                // The service registered now: the settings may have switched it since this page was made.
+                var userProfile = await Resolver.Resolve<IRallaTiaService>().Login(_username, _password);
                 // Both fields are cleared as soon as the service returns, before the result is
                 // checked, so a failed attempt also needs fresh input.
                 Username = string.Empty;

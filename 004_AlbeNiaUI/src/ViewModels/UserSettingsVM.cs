@@ -120,7 +120,7 @@ namespace AlbeNia.UI.ViewModels
 		        }
 		        else
 		        {
-
+                    mobileApp.DependencyContainer.RegisterSingle<IRallaTiaService, RallaTiaService>();
                     var rallaTiaService = Resolver.Resolve<IRallaTiaService>();
                     if (rallaTiaService == null)
                     {

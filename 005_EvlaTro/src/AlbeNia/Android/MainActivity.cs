@@ -26,6 +26,7 @@ namespace AlbeNia.Android
 
             new BarcodeScannerBootstrap();
             global::Xamarin.Forms.Forms.Init(this, bundle);
+            EvlaTro.PlatformSpecific.ScanServiceAndroid.Activity = this;
             AppDomain.CurrentDomain.UnhandledException += HandleUnhandledException;
             // Accepts a server certificate only when the platform reported no SSL policy error.
             ServicePointManager.ServerCertificateValidationCallback += (o, cert, chain, errors) => errors == SslPolicyErrors.None;

@@ -17,6 +17,8 @@ using Camera = Android.Hardware.Camera;
 using Color = Xamarin.Forms.Color;
 using View = Android.Views.View;
 
+[assembly: ExportRenderer(typeof(AlbeNia.UI.Views.CameraView), typeof(EvlaTro.PlatformSpecific.CameraView))]
+
 namespace EvlaTro.PlatformSpecific
 {
     [Activity(ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]

@@ -8,6 +8,8 @@ using Xamarin.Forms.Platform.Android;
 using Color = Xamarin.Forms.Color;
 using ListView = Android.Widget.ListView;
 
+[assembly: ExportRenderer(typeof(AlbeNia.UI.Controls.MenuItemCell), typeof(EvlaTro.PlatformSpecific.MenuItemCellRenderer))]
+
 namespace EvlaTro.PlatformSpecific
 {
     /// <summary>

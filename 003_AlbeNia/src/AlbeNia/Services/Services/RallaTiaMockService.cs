@@ -116,6 +116,9 @@ namespace AlbeNia.Services.Services
             // the unscheduled list. The same shared instance is returned on every call, so a
             // caller that edits it changes what later calls see.
             var orderList = criteria.SearchType == ServiceOrderSearchType.Scheduled ? _scheduledOrders : _unscheduledOrders;
+            // Each list is one page: a request past its start gets no orders, so paging ends.
+            if (criteria.StartIndex > 0)
+                orderList = new ServiceOrderSummaries { IsAuthenticated = true, RequestDetail = "successfully", OrderSummaries = new ServiceOrderSummary[0] };
 
             taskSource.SetResult(orderList);
 

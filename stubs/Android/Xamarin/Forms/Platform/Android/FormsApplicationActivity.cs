@@ -1,0 +1,16 @@
+// Stands in for Xamarin.Forms.Platform.Android.FormsApplicationActivity: the activity that hosts a
+// Forms application. LoadApplication makes it Application.Current and keeps it; there is no native
+// page renderer behind it here: the host reads Application.Current.MainPage.
+namespace Xamarin.Forms.Platform.Android
+{
+    public class FormsApplicationActivity : global::Android.App.Activity
+    {
+        Application _application;
+
+        protected void LoadApplication(Application application)
+        {
+            _application = application;
+            Application.Current = application;
+        }
+    }
+}
