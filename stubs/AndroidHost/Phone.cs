@@ -23,6 +23,8 @@ namespace AndroidHost
 
         readonly StringWriter _shown = new StringWriter();
         readonly Dictionary<ListView, int> _firstRow = new Dictionary<ListView, int>();
+        readonly HashSet<object> _appeared = new HashSet<object>();
+        readonly List<Action> _appearing = new List<Action>();
         readonly Dictionary<Page, PageRenderer> _renderers = new Dictionary<Page, PageRenderer>();
         readonly List<Action<string>> _actions = new List<Action<string>>();
         TabbedPage _tabs;
@@ -150,20 +152,37 @@ namespace AndroidHost
             }
         }
 
+        /// <summary>
+        /// The screen after the app is idle. Rows newly on the screen appear, and what that starts
+        /// (loading more rows) runs before the screen is shown.
+        /// </summary>
         public string Screen()
         {
-            var text = new StringBuilder();
-            string shown;
+            var screen = Draw();
+            if (_appearing.Count > 0)
+            {
+                var appearing = _appearing.ToList();
+                UiThread.Send(_ => appearing.ForEach(a => a()), null);
+                UiThread.RunUntilIdle();
+                screen = Draw();
+            }
             lock (_shown)
             {
-                shown = _shown.ToString();
+                var shown = _shown.ToString();
                 _shown.GetStringBuilder().Clear();
+                return shown + screen;
             }
-            if (global::Android.OS.Process.Killed)
-                return shown + "(the app has ended)\n";
+        }
 
+        string Draw()
+        {
+            var text = new StringBuilder();
             _actions.Clear();
+            _appearing.Clear();
             _tabs = null;
+            if (global::Android.OS.Process.Killed)
+                return "(the app has ended)\n";
+
             var app = Xamarin.Forms.Application.Current;
             var root = app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage;
             var page = Visible(root);
@@ -175,10 +194,18 @@ namespace AndroidHost
                     text.AppendLine($"  tab {i + 1}: {tabbed.Children[i].Title}{(tabbed.Children[i] == tabbed.CurrentPage ? " (shown)" : "")}");
                 page = tabbed.CurrentPage;
             }
-            text.Insert(0, "== " + page.Title + " ==\n");
-            text.Insert(0, shown);
+            else
+                text.AppendLine("== " + page.Title + " ==");
 
-            foreach (var item in page.ToolbarItems)
+            // A native page that is covered loses its views, as on a phone; it builds them anew
+            // when it shows again.
+            foreach (var covered in _renderers.Keys.Where(p => p != page).ToList())
+            {
+                _renderers[covered].Dispose();
+                _renderers.Remove(covered);
+            }
+
+            foreach (var item in (_tabs?.ToolbarItems ?? Enumerable.Empty<ToolbarItem>()).Concat(page.ToolbarItems))
                 Add(text, $"toolbar: {item.Text}", On("tap", _ => ((IMenuItemController)item).Activate()));
 
             var rendererType = Registrar.Registered.GetHandlerType(page.GetType());
@@ -307,7 +334,8 @@ namespace AndroidHost
                 text.AppendLine($"{new string(' ', depth * 2 + 2)}{i + 1}. {RowText(list, cell)}");
             }
             // Only rows on the screen appear, as on a phone; appearing may load more rows.
-            UiThread.Post(_ => visible.ForEach(list.SendCellAppearing), null);
+            foreach (var cell in visible.Where(c => _appeared.Add(c.BindingContext ?? c)))
+                _appearing.Add(() => list.SendCellAppearing(cell));
         }
 
         static string RowText(ListView list, Cell cell)

@@ -123,6 +123,7 @@ namespace AlbeNia.UI.ViewModels
             if (page < (int)PageValidation.GeneralInfo || page > (int)PageValidation.ShippingInfo)
                 return;
 
+            LoadingMsg = "Saving...";
             IsBusy = true;
             try
             {
@@ -151,6 +152,7 @@ namespace AlbeNia.UI.ViewModels
         /// </summary>
         private async Task CompleteAppointment()
         {
+            LoadingMsg = "Completing appointment...";
             IsBusy = true;
             try
             {
