@@ -293,6 +293,7 @@ namespace AlbeNia.Services.Services
                     new ServiceOrderDetails
                     {
                         IsAuthenticated = true,
+                        RequestDetail = "successfully",
                         Applicant = new Applicant()
                         {
                             FirstName = "John",
@@ -321,6 +322,7 @@ namespace AlbeNia.Services.Services
                     new ServiceOrderDetails
                     {
                         IsAuthenticated = true,
+                        RequestDetail = "successfully",
                         Applicant = new Applicant()
                         {
                             FirstName = "Lisa",
@@ -349,6 +351,7 @@ namespace AlbeNia.Services.Services
                     new ServiceOrderDetails
                     {
                         IsAuthenticated = true,
+                        RequestDetail = "successfully",
                         Applicant = new Applicant()
                         {
                             FirstName = "Adam",
@@ -377,6 +380,7 @@ namespace AlbeNia.Services.Services
                     new ServiceOrderDetails
                     {
                         IsAuthenticated = true,
+                        RequestDetail = "successfully",
                         Applicant = new Applicant()
                         {
                             FirstName = "Natalie",

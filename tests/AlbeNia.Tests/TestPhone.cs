@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using AlbeNia.Core.IOC;
+using AndroidHost;
+
+namespace AlbeNia.Tests
+{
+    /// <summary>
+    /// A fresh phone for each test: its own home folder and a new start of MainActivity.
+    /// </summary>
+    public static class TestPhone
+    {
+        public static Phone Start(string home = null, string serviceUrl = null)
+        {
+            home = home ?? Directory.CreateTempSubdirectory("albenia-home").FullName;
+            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("ALBENIA_TEST_SERVICE_URL", serviceUrl);
+            Resolver.SetResolver(null);
+            global::Android.OS.Process.Killed = false;
+            var phone = new Phone();
+            phone.Start();
+            return phone;
+        }
+
+        /// <summary>
+        /// Runs the commands in order and gives the last screen.
+        /// </summary>
+        public static string Do(this Phone phone, params string[] commands)
+        {
+            string screen = null;
+            foreach (var command in commands)
+                screen = phone.Command(command);
+            return screen;
+        }
+
+        public static string DemoLogin(this Phone phone)
+        {
+            phone.Do("tap 4", "tap 1", "tap 3");
+            return phone.Do("type 1 valdevex", "type 2 valdevex", "tap 3");
+        }
+    }
+}
