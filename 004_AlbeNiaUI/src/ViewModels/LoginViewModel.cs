@@ -125,7 +125,8 @@ namespace AlbeNia.UI.ViewModels
                     MessageDialog.SendToast(string.Format("Unable to login with {0}.\n{1}", userProfile.AuthenticationDetail, authDetail));
                 }
             }
-            catch (System.ServiceModel.EndpointNotFoundException endpointEx)
+            // This WCF reports a refused connection as a CommunicationException over the HTTP error.
+            catch (System.ServiceModel.CommunicationException endpointEx) when (endpointEx is System.ServiceModel.EndpointNotFoundException || endpointEx.InnerException is System.Net.Http.HttpRequestException)
             {
                 MessageDialog.SendToast("Unable to connect to the service URL.");
             }
