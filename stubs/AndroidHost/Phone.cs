@@ -51,7 +51,7 @@ namespace AndroidHost
             global::Android.Views.LayoutInflater.RegisterResources(typeof(EvlaTro.Resource),
                 Path.Combine(AppContext.BaseDirectory, "Resources"));
             UiThread.Send(_ => { Activity = new MainActivity(); Activity.PerformCreate(null); }, null);
-            UiThread.RunUntilIdle();
+            WaitUntilIdle();
             return Screen();
         }
 
@@ -70,10 +70,23 @@ namespace AndroidHost
                 try { error = Run(parts); }
                 catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException) { error = "usage: " + e.Message; }
             }, null);
-            UiThread.RunUntilIdle();
+            WaitUntilIdle();
             if (error != null)
                 Console.WriteLine(error);
             return Screen();
+        }
+
+        /// <summary>
+        /// Idle is no work queued and no progress overlay showing, as a person waits for it.
+        /// </summary>
+        static void WaitUntilIdle()
+        {
+            UiThread.RunUntilIdle();
+            if (AndroidHUD.AndHUD.Shared.IsShowing && global::Android.App.AlertDialog.Pending == null)
+            {
+                UiThread.RunUntil(() => !AndroidHUD.AndHUD.Shared.IsShowing, 30000);
+                UiThread.RunUntilIdle();
+            }
         }
 
         string Run(string[] parts)
@@ -163,7 +176,7 @@ namespace AndroidHost
             {
                 var appearing = _appearing.ToList();
                 UiThread.Send(_ => appearing.ForEach(a => a()), null);
-                UiThread.RunUntilIdle();
+                WaitUntilIdle();
                 screen = Draw();
             }
             lock (_shown)

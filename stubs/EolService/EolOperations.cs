@@ -208,18 +208,19 @@ namespace EolService
                 return Failed(answer, answer.RequestDetail = NotFound(checkValidationReq == null ? 0 : checkValidationReq.ServiceOrderUID));
 
             // The rule of the data file: a service performed by the examiner (ByMe) that needs
-            // vitals or shipping makes them required.
+            // vitals or shipping makes them required. Asked to check them, the answer says whether
+            // the saved details still lack them.
             var performed = Performed(checkValidationReq.ServiceList ?? ServicesOf(order));
             var saved = order.Saved;
-            answer.IsVitalsReq = performed.Any(t => t.NeedsVitals);
-            answer.IsShippingInfoReq = performed.Any(t => t.NeedsShipping);
+            var missingVitals = Missing(saved == null ? null : saved.Vitals, _data.RequiredVitals);
+            var missingShipping = Missing(saved == null ? null : saved.Shipping, _data.RequiredShipping);
+            answer.IsVitalsReq = performed.Any(t => t.NeedsVitals) && (!checkValidationReq.CheckVitals || missingVitals.Count > 0);
+            answer.IsShippingInfoReq = performed.Any(t => t.NeedsShipping) && (!checkValidationReq.CheckShippingInfo || missingShipping.Count > 0);
             var notes = new List<string>();
-            if (answer.IsVitalsReq)
-                notes.Add(Requirement("vitals", performed.Where(t => t.NeedsVitals),
-                    checkValidationReq.CheckVitals ? Missing(saved == null ? null : saved.Vitals, _data.RequiredVitals) : null));
-            if (answer.IsShippingInfoReq)
-                notes.Add(Requirement("shipping information", performed.Where(t => t.NeedsShipping),
-                    checkValidationReq.CheckShippingInfo ? Missing(saved == null ? null : saved.Shipping, _data.RequiredShipping) : null));
+            if (performed.Any(t => t.NeedsVitals))
+                notes.Add(Requirement("vitals", performed.Where(t => t.NeedsVitals), checkValidationReq.CheckVitals ? missingVitals : null));
+            if (performed.Any(t => t.NeedsShipping))
+                notes.Add(Requirement("shipping information", performed.Where(t => t.NeedsShipping), checkValidationReq.CheckShippingInfo ? missingShipping : null));
             answer.RequestDetail = "Requirements checked successfully: " + (notes.Count == 0 ? "no vitals or shipping information required" : string.Join("; ", notes));
             Note("{0}: {1}", order.Uid, answer.RequestDetail);
             return answer;

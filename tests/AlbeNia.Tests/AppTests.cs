@@ -65,7 +65,8 @@ namespace AlbeNia.Tests
             var unscheduled = phone.Do("item 1 2");
             Assert.Contains("== Unscheduled Orders ==", unscheduled);
             Assert.Contains("rows 1-4 of 4", unscheduled);
-            Assert.Contains("rows 1-4 of 4", phone.Do("scroll 2 up"));
+            var refreshed = phone.Do("scroll 2 up");
+            Assert.True(refreshed.Contains("rows 1-4 of 4"), refreshed);
             Assert.Contains("== Appt Met - Pending ==", phone.Do("menu", "item 1 3"));
         }
 

@@ -17,6 +17,10 @@ namespace AlbeNia.Tests
             Environment.SetEnvironmentVariable("ALBENIA_TEST_SERVICE_URL", serviceUrl);
             Resolver.SetResolver(null);
             global::Android.OS.Process.Killed = false;
+            // Dialogs an earlier test left open close with the old phone.
+            while (global::Android.App.AlertDialog.AnswerNegative())
+            {
+            }
             var phone = new Phone();
             phone.Start();
             return phone;

@@ -147,8 +147,8 @@ namespace AlbeNia.UI.ViewModels
         }
 
         /// <summary>
-        /// A refusal marks vitals or shipping when the services performed require them, otherwise
-        /// the general info.
+        /// A refusal marks vitals or shipping when the services performed still lack them,
+        /// otherwise the general info.
         /// </summary>
         private async Task CompleteAppointment()
         {
@@ -156,6 +156,18 @@ namespace AlbeNia.UI.ViewModels
             IsBusy = true;
             try
             {
+                var result = await RallaTiaService.PerformCompleteAppointment(CompleteApptDetail, UserSettings.UserProfile);
+                if (!VerifyServiceCall(result))
+                    return;
+
+                if (result.AppointmentCompleted)
+                {
+                    IsGeneralInfoInputErrors = IsServiceInputErrors = IsVitalsInputErrors = IsShippingInputErrors = false;
+                    DisplayModalMsg(TITLE_COMPLETE_APPT, APPT_COMPLETED);
+                    await Navigation.PopAsync();
+                    return;
+                }
+
                 var request = new ServicesPerformedValidationReq
                 {
                     ServiceOrderUID = ServiceOrderUID,
@@ -168,24 +180,11 @@ namespace AlbeNia.UI.ViewModels
                 if (!VerifyServiceCall(required))
                     return;
 
-                var result = await RallaTiaService.PerformCompleteAppointment(CompleteApptDetail, UserSettings.UserProfile);
-                if (!VerifyServiceCall(result))
-                    return;
-
-                if (result.AppointmentCompleted)
-                {
-                    IsGeneralInfoInputErrors = IsServiceInputErrors = IsVitalsInputErrors = IsShippingInputErrors = false;
-                    DisplayModalMsg(TITLE_COMPLETE_APPT, APPT_COMPLETED);
-                    await Navigation.PopAsync();
-                }
-                else
-                {
-                    IsVitalsInputErrors = required.IsVitalsReq;
-                    IsShippingInputErrors = required.IsShippingInfoReq;
-                    IsGeneralInfoInputErrors = !(required.IsVitalsReq || required.IsShippingInfoReq);
-                    DisplayModalMsg(TITLE_COMPLETE_APPT, result.RequestDetail);
-                    GoToErrorPage?.Invoke();
-                }
+                IsVitalsInputErrors = required.IsVitalsReq;
+                IsShippingInputErrors = required.IsShippingInfoReq;
+                IsGeneralInfoInputErrors = !(required.IsVitalsReq || required.IsShippingInfoReq);
+                DisplayModalMsg(TITLE_COMPLETE_APPT, result.RequestDetail);
+                GoToErrorPage?.Invoke();
             }
             catch (Exception ex)
             {

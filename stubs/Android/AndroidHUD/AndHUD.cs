@@ -15,6 +15,9 @@ namespace AndroidHUD
 
         public static AndHUD Shared { get; } = new AndHUD();
 
+        // For the host: a person waits while the overlay shows.
+        public bool IsShowing => _showing;
+
         public void Show(Context context, string status, int progress, MaskType maskType)
         {
             _showing = true;
