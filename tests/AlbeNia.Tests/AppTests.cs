@@ -79,6 +79,7 @@ namespace AlbeNia.Tests
 
             Assert.Contains("== Search Service Orders ==", phone.Do("type 4 abc", "tap 5"));
             Assert.Contains("== Search Result(s) ==", phone.Do("type 1 John", "tap 3"));
+            Assert.Contains("== Search Result(s) ==", phone.Do("menu", "item 1 5", "type 4 42", "tap 5"));
         }
 
         [Fact]
