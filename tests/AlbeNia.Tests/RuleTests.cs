@@ -15,14 +15,6 @@ namespace AlbeNia.Tests
     /// </summary>
     public class RuleTests
     {
-        static T OnUiThread<T>(Func<T> create)
-        {
-            T created = default(T);
-            Phone.UiThread.Send(_ => created = create(), null);
-            Phone.UiThread.RunUntilIdle();
-            return created;
-        }
-
         static UserSettings LoggedIn()
         {
             return new UserSettings { UserProfile = new MobileUserProfile { IsAuthenticated = true } };
@@ -39,8 +31,8 @@ namespace AlbeNia.Tests
                 OrderSummaries = new[] { new ServiceOrderSummary { ServiceOrderUid = 7 } }
             });
 
-            var vm = OnUiThread(() => new ServiceOrderListVM(service, new MessageDialog(), LoggedIn()));
-            OnUiThread(() => { vm.Init(new ServiceOrderEventArgs("Orders", null, ServiceOrderSearchType.Scheduled)); return vm; });
+            var vm = TestPhone.OnUiThread(() => new ServiceOrderListVM(service, new MessageDialog(), LoggedIn()));
+            TestPhone.OnUiThread(() => { vm.Init(new ServiceOrderEventArgs("Orders", null, ServiceOrderSearchType.Scheduled)); return vm; });
 
             Assert.Empty(vm.ServiceOrderList);
             Assert.Contains("dialog: Order List: Search failed", phone.Screen());
@@ -57,8 +49,8 @@ namespace AlbeNia.Tests
                 Applicant = new Applicant { FirstName = "Ann", LastName = "Lee" }
             });
 
-            var vm = OnUiThread(() => new ServiceOrderDetailVM(service, new MessageDialog(), LoggedIn()));
-            OnUiThread(() => { vm.Init(new NavigationVMEventArgs("7", new ServiceOrderSummary { ServiceOrderUid = 7 })); return vm; });
+            var vm = TestPhone.OnUiThread(() => new ServiceOrderDetailVM(service, new MessageDialog(), LoggedIn()));
+            TestPhone.OnUiThread(() => { vm.Init(new NavigationVMEventArgs("7", new ServiceOrderSummary { ServiceOrderUid = 7 })); return vm; });
 
             Assert.Contains("dialog: Order Details: Order is locked", phone.Screen());
             Assert.DoesNotContain("Ann", vm.ApplicantVM.FullName ?? string.Empty);

@@ -37,6 +37,17 @@ namespace AlbeNia.Tests
             return screen;
         }
 
+        /// <summary>
+        /// Makes something on the UI thread and lets the app work until it is idle.
+        /// </summary>
+        public static T OnUiThread<T>(Func<T> create)
+        {
+            T created = default(T);
+            Phone.UiThread.Send(_ => created = create(), null);
+            Phone.UiThread.RunUntilIdle();
+            return created;
+        }
+
         public static string DemoLogin(this Phone phone)
         {
             phone.Do("tap 4", "tap 1", "tap 3");

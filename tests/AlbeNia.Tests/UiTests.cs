@@ -18,25 +18,17 @@ namespace AlbeNia.Tests
     /// </summary>
     public class UiTests
     {
-        static T OnUiThread<T>(System.Func<T> create)
-        {
-            T created = default(T);
-            Phone.UiThread.Send(_ => created = create(), null);
-            Phone.UiThread.RunUntilIdle();
-            return created;
-        }
-
         [Fact]
         public void NavigationHelper_GivesThePageItsViewModelWithTheElementsBound()
         {
             TestPhone.Start();
 
-            var menu = OnUiThread(() => NavigationHelper.CreatePage<MenuVM>());
+            var menu = TestPhone.OnUiThread(() => NavigationHelper.CreatePage<MenuVM>());
             Assert.IsType<MenuView>(menu);
             Assert.IsType<MenuVM>(menu.BindingContext);
             Assert.Equal(6, ((ListViewEx)((ContentPage)menu).Content).ItemsSource.Cast<object>().Count());
 
-            var search = OnUiThread(() => NavigationHelper.CreatePage(typeof(SearchOrderVM), null));
+            var search = TestPhone.OnUiThread(() => NavigationHelper.CreatePage(typeof(SearchOrderVM), null));
             var firstName = ((ContentPage)search).Content.LogicalChildren.OfType<Entry>().First();
             firstName.Text = "Ann";
             Assert.Equal("Ann", ((SearchOrderVM)search.BindingContext).FirstName);
@@ -48,7 +40,7 @@ namespace AlbeNia.Tests
             TestPhone.Start();
             BarCodeScannerTests.PointCameraAt("valdevex42");
 
-            var page = OnUiThread(() => new BarCodeView { BindingContext = new BarCodeViewModel(new BarCodeScanner.BarCodeScanner()) });
+            var page = TestPhone.OnUiThread(() => new BarCodeView { BindingContext = new BarCodeViewModel(new BarCodeScanner.BarCodeScanner()) });
             var layout = (StackLayout)page.Content;
             Phone.UiThread.Send(_ => ((Button)layout.Children[1]).SendClicked(), null);
             Phone.UiThread.RunUntil(() => ((Entry)layout.Children[0]).Text == "valdevex42", 10000);
