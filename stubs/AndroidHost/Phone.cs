@@ -77,16 +77,27 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Idle is no work queued and no progress overlay showing, as a person waits for it.
+        /// Idle is no work queued, no progress overlay showing and the page shown not busy, as a
+        /// person waits for them.
         /// </summary>
         static void WaitUntilIdle()
         {
             UiThread.RunUntilIdle();
-            if (AndroidHUD.AndHUD.Shared.IsShowing && global::Android.App.AlertDialog.Pending == null)
+            while (global::Android.App.AlertDialog.Pending == null && UiThread.RunUntil(() => Busy(), 0))
             {
-                UiThread.RunUntil(() => !AndroidHUD.AndHUD.Shared.IsShowing, 30000);
+                if (!UiThread.RunUntil(() => !Busy(), 30000))
+                    return;
                 UiThread.RunUntilIdle();
             }
+        }
+
+        static bool Busy()
+        {
+            var app = Xamarin.Forms.Application.Current;
+            if (app == null || app.MainPage == null)
+                return false;
+            var page = Visible(app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage);
+            return AndroidHUD.AndHUD.Shared.IsShowing || (page.BindingContext as AlbeNia.Core.ViewModels.BaseViewModel)?.IsBusy == true;
         }
 
         string Run(string[] parts)
