@@ -355,14 +355,14 @@ namespace AndroidHost
             {
                 var cell = rows[i];
                 visible.Add(cell);
-                text.AppendLine($"{new string(' ', depth * 2 + 2)}{i + 1}. {RowText(list, cell)}");
+                text.AppendLine($"{new string(' ', depth * 2 + 2)}{i + 1}. {RowText(cell)}");
             }
             // Only rows on the screen appear, as on a phone; appearing may load more rows.
             foreach (var cell in visible.Where(c => _appeared.Add(c.BindingContext ?? c)))
                 _appearing.Add(() => list.SendCellAppearing(cell));
         }
 
-        static string RowText(ListView list, Cell cell)
+        static string RowText(Cell cell)
         {
             var rendererType = Registrar.Registered.GetHandlerType(cell.GetType());
             if (rendererType != null && typeof(CellRenderer).IsAssignableFrom(rendererType))
@@ -376,10 +376,7 @@ namespace AndroidHost
                 case ImageCell image: return $"{(image.ImageSource as FileImageSource)?.File} {image.Text} | {image.Detail}".Trim();
                 case TextCell textCell: return string.IsNullOrEmpty(textCell.Detail) ? textCell.Text : $"{textCell.Text} | {textCell.Detail}";
                 case SwitchCell switchCell: return $"{switchCell.Text}: {(switchCell.On ? "on" : "off")}";
-                case ViewCell viewCell:
-                    var inner = new StringBuilder();
-                    new Phone.TextOnly().Draw(inner, viewCell.View);
-                    return string.Join(" | ", inner.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()));
+                case ViewCell viewCell: return string.Join(" | ", ViewTexts(viewCell.View).Where(t => !string.IsNullOrEmpty(t)).Select(t => t.Trim()));
             }
             return cell.ToString();
         }
@@ -410,25 +407,20 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Draws the labels and values of a row's view, without numbering anything.
+        /// The labels and pictures of a row's view, without numbering anything.
         /// </summary>
-        class TextOnly
+        static IEnumerable<string> ViewTexts(Element element)
         {
-            public void Draw(StringBuilder text, Element element)
+            if (element is VisualElement visual && !visual.IsVisible)
+                return Enumerable.Empty<string>();
+            switch (element)
             {
-                if (element is VisualElement visual && !visual.IsVisible)
-                    return;
-                switch (element)
-                {
-                    case Label label: Line(text, label.Text, 0); break;
-                    case Image image: Line(text, (image.Source as FileImageSource)?.File, 0); break;
-                    case ContentView contentView: if (contentView.Content != null) Draw(text, contentView.Content); break;
-                    case Layout layout:
-                        foreach (var child in layout.Children)
-                            Draw(text, child);
-                        break;
-                }
+                case Label label: return new[] { label.Text };
+                case Image image: return new[] { (image.Source as FileImageSource)?.File };
+                case ContentView contentView: return contentView.Content == null ? Enumerable.Empty<string>() : ViewTexts(contentView.Content);
+                case Layout layout: return layout.Children.SelectMany(ViewTexts);
             }
+            return Enumerable.Empty<string>();
         }
 
         /// <summary>
