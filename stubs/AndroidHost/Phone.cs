@@ -296,7 +296,7 @@ namespace AndroidHost
                 case Editor editor: Add(text, $"editor ({editor.Placeholder}): {editor.Text}", On("type", a => editor.Text = a), depth); break;
                 case Switch toggle: Add(text, $"switch: {(toggle.IsToggled ? "on" : "off")}", On("tap", _ => toggle.IsToggled = !toggle.IsToggled), depth); break;
                 case DatePicker date:
-                    Add(text, $"date: {date.Date:yyyy-MM-dd}", On("date", a => date.Date = DateTime.ParseExact(a, "yyyy-MM-dd", CultureInfo.InvariantCulture)), depth);
+                    Add(text, $"date: {date.Date.ToString(date.Format)}", On("date", a => PickDate(date, a)), depth);
                     break;
                 case Picker picker:
                     Add(text, $"picker ({picker.Title}): {picker.SelectedItem} | {string.Join(" / ", picker.Items)}", On("pick", a =>
@@ -320,6 +320,19 @@ namespace AndroidHost
                         Draw(text, child, depth);
                     break;
             }
+        }
+
+        /// <summary>
+        /// What picking in the phone's date dialog does: tapping the picker focuses it, the dialog
+        /// sets the date, and closing the dialog takes the focus away.
+        /// </summary>
+        static void PickDate(DatePicker picker, string date)
+        {
+            var value = DateTime.ParseExact(date, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+            IElementController controller = picker;
+            controller.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+            controller.SetValueFromRenderer(DatePicker.DateProperty, value);
+            controller.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
         }
 
         void DrawList(StringBuilder text, ListView list, int depth)

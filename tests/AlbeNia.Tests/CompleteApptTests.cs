@@ -33,8 +33,9 @@ namespace AlbeNia.Tests
                 Assert.Contains("vitals required for Paramedical Exam", refused);
                 Assert.Contains("tab 3: Vitals (shown)", refused);
 
-                phone.Do("ok", "type 3 5", "type 4 10", "type 5 180", "type 13 120", "type 14 80", "type 9 70", "tab 4");
-                phone.Do("pick 3 FedEx", "type 5 TRK-1", $"date 7 {DateTime.Today.AddDays(-1):yyyy-MM-dd}");
+                var shipping = phone.Do("ok", "type 3 5", "type 4 10", "type 5 180", "type 13 120", "type 14 80", "type 9 70", "tab 4");
+                Assert.Contains("[7] date: ...", shipping);
+                Assert.Contains($"[7] date: {DateTime.Today:d}", phone.Do("pick 3 FedEx", "type 5 TRK-1", $"date 7 {DateTime.Today:yyyy-MM-dd}"));
                 var completed = phone.Do("tap 2");
                 Assert.True(completed.Contains("dialog: Complete Appointment: Appointment Completed"), completed);
                 Assert.Contains("Order 2400102", phone.Do("ok", "menu", "item 1 3"));

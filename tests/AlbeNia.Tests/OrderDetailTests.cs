@@ -50,11 +50,11 @@ namespace AlbeNia.Tests
             Assert.DoesNotContain("entry (", phone.Do("pick 1 APPLICANT REFUSED SERVICE"));
             Assert.Contains("date: ", phone.Do("pick 1 DELAY BECAUSE"));
             Assert.Contains("The follow-up date is in the past", phone.Do("date 3 2020-01-01", "tap 4"));
-            Assert.Contains($"date: {DateTime.Now.AddDays(2):yyyy-MM-dd}", phone.Do("ok"));
+            Assert.Contains($"date: {DateTime.Now.AddDays(2):d}", phone.Do("ok"));
             Assert.Contains("greater than 6 months", phone.Do($"date 3 {DateTime.Now.AddMonths(7):yyyy-MM-dd}", "tap 4"));
             phone.Do("ok");
             Assert.Contains("Please confirm the follow-up date", phone.Do($"date 3 {DateTime.Now.AddDays(30):yyyy-MM-dd}", "tap 4"));
-            Assert.Contains($"date: {DateTime.Now.AddDays(2):yyyy-MM-dd}", phone.Do("cancel"));
+            Assert.Contains($"date: {DateTime.Now.AddDays(2):d}", phone.Do("cancel"));
 
             Assert.Contains("dialog: Status Added", phone.Do("type 2 waiting on labs", "tap 4"));
             Assert.Contains("1. ", phone.Do("ok", "back"));
