@@ -1,7 +1,8 @@
 // Stand-in for the EOL mobile web service (the operations): the calls RallaTiaService makes,
 // each answered from the in-memory state (seeded from eol-data.json) and the request, and the
 // saves change that state. Sign-in is a plain stand-in: the data file's users and passwords.
-// A call with an unknown or expired token answers IsAuthenticated = false.
+// A call with an unknown or expired token answers IsAuthenticated = false; sending a document
+// page or completing its scan answers a SOAP fault with that text instead.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -363,9 +364,8 @@ namespace EolService
 
         public UpdateResults SavePendingDocumentForServiceOrder(ServiceOrderPendingDocument document, byte[] image, MobileUserProfile mobileUserProfile)
         {
-            var session = Check(mobileUserProfile);
-            if (session == null)
-                return Refused(new UpdateResults { ExceptionMessage = InvalidToken });
+            // The app's document screen learns of an expired session only from a fault with this text.
+            var session = Check(mobileUserProfile) ?? throw new EolServer.SoapClientException(InvalidToken);
             var order = document == null ? null : OrderOf(document.ServiceOrderUid);
             if (order == null)
                 return Unsuccessful(session, NotFound(document == null ? 0 : document.ServiceOrderUid));
@@ -402,6 +402,8 @@ namespace EolService
 
         public UpdateResults CompleteServiceOrderDocumentScan(ServiceOrderPendingDocument document, MobileUserProfile mobileUserProfile)
         {
+            if (Check(mobileUserProfile) == null)
+                throw new EolServer.SoapClientException(InvalidToken);
             return EndScan(document, mobileUserProfile, 1, "sent for filing");
         }
 

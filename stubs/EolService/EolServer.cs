@@ -268,7 +268,7 @@ namespace EolService
         }
 
         /// <summary>A request the service cannot read: answered with a SOAP Client fault.</summary>
-        private class SoapClientException : Exception
+        internal class SoapClientException : Exception
         {
             public SoapClientException(string message) : base(message) { }
         }

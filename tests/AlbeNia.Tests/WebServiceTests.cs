@@ -103,6 +103,19 @@ namespace AlbeNia.Tests
         }
 
         [Fact]
+        public async Task ExpiredToken_SendingADocumentPage_ReturnsToLogin()
+        {
+            var phone = WebLogin(_server);
+            BarCodeScannerTests.PointCameraAt("a page");
+            phone.Do("item 2 8", "tab 5", "item 1 3", "tap 2");
+
+            await _service.Logout(Resolver.Resolve<IUserSettings>().UserProfile);
+            var screen = phone.Do("tap 2");
+            Assert.Contains("dialog: Your session has expired", screen);
+            Assert.Contains("== Login ==", screen);
+        }
+
+        [Fact]
         public void Lists_PagePastTwentyOrders()
         {
             var phone = WebLogin(_server);
