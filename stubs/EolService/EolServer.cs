@@ -267,7 +267,7 @@ namespace EolService
                 log(line);
         }
 
-        /// <summary>A request the service cannot read: answered with a SOAP Client fault.</summary>
+        /// <summary>A request the service cannot read, or a document call with an invalid token: answered with a SOAP Client fault.</summary>
         internal class SoapClientException : Exception
         {
             public SoapClientException(string message) : base(message) { }
