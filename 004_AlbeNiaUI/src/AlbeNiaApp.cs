@@ -73,10 +73,10 @@ namespace AlbeNia.UI
 
         private void SetupIOC()
         {
-            // The container is built only once per process; after Logout rebuilds the starting
+            // The container is built once per app instance; after Logout rebuilds the starting
             // page, the existing registrations, including this app instance as ILoginManager, are
-            // kept.
-            if (!Resolver.IsSet)
+            // kept. A new instance (the activity created again) builds its own and publishes it.
+            if (DependencyContainer == null)
             {
                 var builder = new ContainerBuilder();
 

@@ -13,12 +13,18 @@ namespace AlbeNia.Tests
         [Fact]
         public void Start_ShowsTheLoginPageWithTheBuildNumber()
         {
-            var screen = TestPhone.Start().Screen();
+            var phone = TestPhone.Start();
+            var screen = phone.Screen();
 
             Assert.Contains("== Login ==", screen);
             Assert.Contains("entry (Username)", screen);
             Assert.Contains("button: Settings", screen);
             Assert.Contains("Build 1.0.0.0", screen);
+            Assert.Equal(360, AlbeNia.UI.AlbeNiaApp.ScreenWidth);
+
+            // Android creates the activity again in the same process: its new app takes over.
+            phone.Start();
+            Assert.Contains("== Scheduled Orders ==", phone.DemoLogin());
         }
 
         [Fact]

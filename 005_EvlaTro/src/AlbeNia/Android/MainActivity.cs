@@ -27,6 +27,9 @@ namespace AlbeNia.Android
             new BarcodeScannerBootstrap();
             global::Xamarin.Forms.Forms.Init(this, bundle);
             EvlaTro.PlatformSpecific.ScanServiceAndroid.Activity = this;
+            // Set here as well: Android calls the PersistableBundle overload below only for
+            // persistable activities, and the pages read the width as they are made.
+            AlbeNia.UI.AlbeNiaApp.ScreenWidth = (int)(this.Resources.DisplayMetrics.WidthPixels / this.Resources.DisplayMetrics.Density);
             AppDomain.CurrentDomain.UnhandledException += HandleUnhandledException;
             // Accepts a server certificate only when the platform reported no SSL policy error.
             ServicePointManager.ServerCertificateValidationCallback += (o, cert, chain, errors) => errors == SslPolicyErrors.None;
