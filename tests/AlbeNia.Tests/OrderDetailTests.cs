@@ -80,7 +80,7 @@ namespace AlbeNia.Tests
             Assert.Contains("rendering.png Lab Requisition | 0 pending", completed);
         }
 
-        static ServiceOrderPendingDocument Pending(string type, Guid group, int state, int minutes)
+        static ServiceOrderPendingDocument Pending(string type, Guid? group, int state, int minutes)
         {
             return new ServiceOrderPendingDocument { DocType = type, GroupToken = group, ProcessStateCode = state, DateCreated = DateTime.Today.AddMinutes(minutes) };
         }
@@ -91,9 +91,12 @@ namespace AlbeNia.Tests
             Guid older = Guid.NewGuid(), newer = Guid.NewGuid();
             var pending = new List<ServiceOrderPendingDocument>
             {
-                Pending("Other", newer, 0, 5), Pending("Other", older, 0, 1), Pending("Other", older, 0, 2), Pending("Lab", Guid.NewGuid(), 1, 0)
+                Pending("Other", newer, 0, 5), Pending("Other", older, 0, 1), Pending("Other", older, 0, 2), Pending("Lab", Guid.NewGuid(), 1, 0),
+                Pending("HIPAA", null, 0, 0)
             };
             var vm = new DocumentVM(null, null, null, 1, null, pending, new[] { "Other", "Lab" });
+            Assert.Null(vm.GetPendingGroupToken("HIPAA"));
+            Assert.Equal(0, vm.GetPendingCount("HIPAA"));
 
             Assert.Equal(older, vm.GetPendingGroupToken("other"));
             Assert.Equal(2, vm.GetPendingCount("Other"));

@@ -102,8 +102,8 @@ namespace AlbeNia.UI.ViewModels
         {
             var activeDocs = _pendingDocuments.Where(p => p.ProcessStateCode == 0 && String.Equals(p.DocType, docType, StringComparison.OrdinalIgnoreCase)).OrderBy(p => p.DateCreated);
             // Takes the group token of the oldest active (state 0) document of this type that has
-            // a token; returns null when the type has no active documents.
-            return activeDocs.Any() ? activeDocs.First(p => p.GroupToken != null).GroupToken : null;
+            // a token; returns null when the type has no active documents or none of them has one.
+            return activeDocs.Any() ? activeDocs.FirstOrDefault(p => p.GroupToken != null)?.GroupToken : null;
         }
 
         public void MarkDocTypeRendering(string docType)
