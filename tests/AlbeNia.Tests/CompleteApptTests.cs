@@ -35,6 +35,9 @@ namespace AlbeNia.Tests
 
                 var shipping = phone.Do("ok", "type 3 5", "type 4 10", "type 5 180", "type 13 120", "type 14 80", "type 9 70", "tab 4");
                 Assert.Contains("[7] date: ...", shipping);
+                // Leaving the Vitals tab that the refusal pointed at, and was already shown, saved it.
+                Assert.Contains("entry (Weight): 180", phone.Do("back", "tap 3", "tab 3"));
+                phone.Do("tab 4");
                 Assert.Contains($"[7] date: {DateTime.Today:d}", phone.Do("pick 3 FedEx", "type 5 TRK-1", $"date 7 {DateTime.Today:yyyy-MM-dd}"));
                 var completed = phone.Do("tap 2");
                 Assert.True(completed.Contains("dialog: Complete Appointment: Appointment Completed"), completed);

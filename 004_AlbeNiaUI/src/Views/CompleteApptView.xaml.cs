@@ -82,8 +82,9 @@ namespace AlbeNia.UI.Views
                 // An index outside the tab list leaves the current tab unchanged.
                 if (newPage >= 0 && newPage < Children.Count)
                 {
-                    // Set before changing the tab so OnCurrentPageChanged sees it.
-                    PageChangedByError = true;
+                    // Set before changing the tab so OnCurrentPageChanged sees it; the tab already
+                    // shown raises no change, so the flag stays off for it.
+                    PageChangedByError = base.CurrentPage != base.Children[newPage];
                     base.CurrentPage = base.Children[newPage];
                 }
             }
