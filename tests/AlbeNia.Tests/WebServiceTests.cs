@@ -55,11 +55,16 @@ namespace AlbeNia.Tests
         public void Login_GoodWrongAndServiceStopped()
         {
             var phone = TestPhone.Start(serviceUrl: _server.Url);
-            phone.Do("tap 4", "tap 2", "tap 3");
+            // Demo mode applied, then turned off with the test server: the web service is used again.
+            phone.Do("tap 4", "tap 1", "tap 3");
+            phone.Do("tap 4", "tap 1", "tap 2", "tap 3");
 
             Assert.Contains("Unable to login with", phone.Do("type 1 dmiller", "type 2 wrong", "tap 3"));
             Assert.Contains("== Scheduled Orders ==", phone.Do("type 1 dmiller", "type 2 exam2026", "tap 3"));
             _server.Stop();
+            Assert.Contains("dialog: Data Access Error: ", phone.Do("item 2 1"));
+            Assert.Contains("dialog: Order List: ", phone.Do("ok", "back", "scroll 2 up"));
+            phone.Do("ok");
             Assert.Contains("toast: Unable to connect to the service URL.", phone.Do("menu", "item 1 6", "type 1 dmiller", "type 2 exam2026", "tap 3"));
         }
 

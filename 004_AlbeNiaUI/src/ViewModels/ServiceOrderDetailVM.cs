@@ -100,10 +100,10 @@ namespace AlbeNia.UI.ViewModels
 		{
 			get 
 			{
-				// The async lambda does not await the load, so Execute returns at once and
-				// exceptions other than WebException are not observed here.
+				// Execute returns at once; the async lambda awaits the load, so its exceptions are
+				// observed.
 				return _loadServiceOrderDetailsCmd ?? (_loadServiceOrderDetailsCmd = new Command(async param => {
-					LoadServiceOrderDetails(param as ServiceOrderSummary);
+					await LoadServiceOrderDetails(param as ServiceOrderSummary);
 				}));
 			}
 		}
@@ -142,7 +142,7 @@ namespace AlbeNia.UI.ViewModels
 						DisplayAnyErrors();
 					}
 
-				}catch(WebException ex)
+				}catch(Exception ex)
 				{
 					DisplayModalMsg("Data Access Error", ex.Message);
 				}finally{

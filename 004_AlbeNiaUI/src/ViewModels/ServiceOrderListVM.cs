@@ -91,7 +91,7 @@ namespace AlbeNia.UI.ViewModels
         {
             get
             {
-                return (_refreshCommand = _refreshCommand ?? new Command(async () => { OnRefresh(); }));
+                return (_refreshCommand = _refreshCommand ?? new Command(async () => { await OnRefresh(); }));
             }
         }
 
@@ -189,6 +189,11 @@ namespace AlbeNia.UI.ViewModels
                     // again retries the same page.
                     DisplayAnyErrors(response);
                 }
+            }
+            catch (Exception ex)
+            {
+                // A call that throws, e.g. with the network down, is shown to the user.
+                DisplayModalMsg("Order List", ex.Message);
             }
             finally
             {
