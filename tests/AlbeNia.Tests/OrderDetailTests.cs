@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AlbeNia.UI.ViewModels;
+using AndroidHost;
 using EolService;
 using Valdevex.Eol.MobileWebService.Models;
 using Xunit;
@@ -32,11 +33,17 @@ namespace AlbeNia.Tests
             var applicant = phone.Do("item 2 5");
             Assert.Contains("== 2400105 - Maria Garcia ==", applicant);
             Assert.Contains("intent: android.intent.action.DIAL tel:214-555-0151", phone.Do("tap 1"));
-            Assert.Contains("open: geo:0,0?q=512 Elm Street+Dallas+TX+75201", phone.Do("tap 4"));
+            Assert.Contains("open: geo:0,0?q=512+Elm+Street+Dallas+TX+75201", phone.Do("tap 4"));
             Assert.Contains("Complete Appointment", phone.Do("tab 2"));
             Assert.Contains("list: rows 1-", phone.Do("tab 3"));
             Assert.Contains("ORDER RECEIVED", phone.Do("tab 4"));
             Assert.Contains("pending.png Application Part II | 2 pending", phone.Do("tab 5"));
+
+            var appointment = new Appointment { AppointmentAddress = new Address { AddressLine1 = "12 Main St #4", City = "Austin", State = "TX", Zip = "78701" } };
+            Phone.UiThread.Send(_ => new ApplicantVM(new Applicant(), appointment, null).LaunchApptAddressCmd.Execute(null), null);
+            Assert.Contains("open: geo:0,0?q=12+Main+St+%234+Austin+TX+78701", phone.Screen());
+            Phone.UiThread.Send(_ => new AppointmentInfoVM(appointment, 1, true).LaunchApptAddressCmd.Execute(null), null);
+            Assert.Contains("open: geo:0,0?q=12+Main+St+%234+Austin+TX+78701", phone.Screen());
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Text;
 using AlbeNia.Core.ViewModels;
 using Valdevex.Eol.MobileWebService.Models;
@@ -183,18 +184,18 @@ namespace AlbeNia.UI.ViewModels
 		}
 
 		/// <summary>
-		/// Separators are always written, so empty fields leave adjacent separators, e.g. "12 Main
-		/// St+++62704".
+		/// Each field is URL-encoded, so a '#' or '&' stays in the query. Separators are always
+		/// written, so empty fields leave adjacent separators, e.g. "12+Main+St+++62704".
 		/// </summary>
 		void AppendAddress(StringBuilder sb, string separator)
 		{
-			sb.Append(AppointmentAddress);
+			sb.Append(WebUtility.UrlEncode(AppointmentAddress));
 			sb.Append(separator);
-			sb.Append(AppointmentCity);
+			sb.Append(WebUtility.UrlEncode(AppointmentCity));
 			sb.Append(separator);
-			sb.Append(AppointmentState);
+			sb.Append(WebUtility.UrlEncode(AppointmentState));
 			sb.Append(separator);
-			sb.Append(AppointmentZipCode);
+			sb.Append(WebUtility.UrlEncode(AppointmentZipCode));
 		}
 
 		void OnLaunchPhoneCall(string phoneNumber)

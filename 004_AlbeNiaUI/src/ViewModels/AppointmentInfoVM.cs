@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Text;
 using System.Windows.Input;
 using Valdevex.Eol.MobileWebService.Models;
@@ -292,8 +293,8 @@ namespace AlbeNia.UI.ViewModels
             else if (Device.OS == TargetPlatform.Android)
             {
                 url.Append(ANDROID_URI_LOCATIONBASED_PREFIX);
-                // On Android only the separators between parts are '+'; spaces inside each part
-                // remain as they are.
+                // On Android the separators between parts are '+', and the encoding turns the
+                // spaces inside each part into '+' as well.
                 AppendAddress(url, PLUS_SEPARATOR);
             }
             else if (Device.OS == TargetPlatform.WinPhone)
@@ -307,21 +308,21 @@ namespace AlbeNia.UI.ViewModels
         }
 
         /// <summary>
-        /// Appends street, city, state and zip in that order with the separator between them; empty
-        /// parts still leave their separators.
+        /// Appends street, city, state and zip in that order, each URL-encoded so a '#' or '&' stays
+        /// in the query, with the separator between them; empty parts still leave their separators.
         /// </summary>
         private void AppendAddress(StringBuilder sb, string separator)
         {
-            sb.Append(this.StreetAddress);
+            sb.Append(WebUtility.UrlEncode(this.StreetAddress));
             sb.Append(separator);
 
-            sb.Append(this.CityAddress);
+            sb.Append(WebUtility.UrlEncode(this.CityAddress));
             sb.Append(separator);
 
-            sb.Append(this.StateAddress);
+            sb.Append(WebUtility.UrlEncode(this.StateAddress));
             sb.Append(separator);
 
-            sb.Append(this.ZipCode);                                               
+            sb.Append(WebUtility.UrlEncode(this.ZipCode));                                               
         }
 
 		private void OnLaunchPhoneCall(string phoneNumber)
