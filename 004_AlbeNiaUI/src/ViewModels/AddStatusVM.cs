@@ -352,7 +352,7 @@ namespace AlbeNia.UI.ViewModels
                         MessageDialog.SendConfirmation(CONFIRM_FOLLOWUP_DATE, CONFIRM_FOLLOWUP_DATE_TITLE, IsFollowUpDateValid);
                         return;
                     }
-                    else if (FollowUpDate.Value < DateTime.Now)
+                    else if (FollowUpDate.Value < DateTime.Today)
                     {
                         MessageDialog.SendMessage(FOLLOWUP_DATE_IN_PAST, FOLLOWUP_DATE_IN_PAST_TITLE);
                         FollowUpDate = DateTime.Now.AddDays(TWO_DAYS).Date;
