@@ -35,7 +35,7 @@ namespace AlbeNia.Tests
 
             Assert.DoesNotContain("progress", phone.Do("type 1 valdevex", "tap 3"));
             var wrong = phone.Do("type 2 nope", "tap 3");
-            Assert.Contains("toast: Login unsuccessful", wrong);
+            Assert.Contains("toast: Unable to login with", wrong);
 
             var screen = phone.Do("type 1 valdevex", "type 2 valdevex", "tap 3");
             Assert.Contains("toast: John Smith logged in successfully", screen);

@@ -122,7 +122,7 @@ namespace AlbeNia.UI.ViewModels
                 else
                 {
                     string authDetail = userProfile != null ? userProfile.AuthenticationDetail : string.Empty;
-                    MessageDialog.SendToast(string.Format("Unable to login with {0}.\n{1}", userProfile.AuthenticationDetail, authDetail));
+                    MessageDialog.SendToast(string.Format("Unable to login with {0}.\n{1}", authDetail, authDetail));
                 }
             }
             // This WCF reports a refused connection as a CommunicationException over the HTTP error.
