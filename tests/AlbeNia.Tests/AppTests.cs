@@ -124,7 +124,10 @@ namespace AlbeNia.Tests
             var settings = phone.Do("tap 4");
             Assert.Contains("System.InvalidOperationException: boom", settings);
             Assert.DoesNotContain("boom", phone.Do("tap 4"));
-            Assert.False(File.Exists(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Documents", "error.txt")));
+            var errorTxt = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Documents", "error.txt");
+            Assert.False(File.Exists(errorTxt));
+            Directory.CreateDirectory(errorTxt);
+            Assert.False(new EvlaTro.PlatformSpecific.DeviceService().SaveTextFile("error.txt", "boom"));
         }
 
         [Fact]

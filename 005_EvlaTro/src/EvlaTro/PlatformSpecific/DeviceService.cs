@@ -45,7 +45,7 @@ namespace EvlaTro.PlatformSpecific
         }
 
         /// <summary>
-        /// Returns true whether the write succeeded or failed, including for a null or empty
+        /// Returns false when the write fails; true otherwise, including for a null or empty
         /// filename.
         /// </summary>
         public bool SaveTextFile(string filename, string textData)
@@ -58,13 +58,10 @@ namespace EvlaTro.PlatformSpecific
                 {
                     File.WriteAllText(GetFullFilenamePath(filename), textData);
                 }
+                result = true;
             }
             catch
             {
-            }
-            finally
-            {
-                result = true;
             }
 
             return result;
@@ -97,7 +94,7 @@ namespace EvlaTro.PlatformSpecific
         }
 
         /// <summary>
-        /// True whenever the file existed, even if the delete threw; false only when it was absent.
+        /// True when the file existed and was deleted; false when it was absent or the delete threw.
         /// </summary>
         public bool RemoveFile(string filename)
         {
@@ -110,13 +107,10 @@ namespace EvlaTro.PlatformSpecific
                 try
                 {
                     File.Delete(fullFilename);
+                    result = true;
                 }
                 catch (Exception)
                 {
-                }
-                finally
-                {
-                    result = true;
                 }
             }
 
