@@ -1,7 +1,7 @@
 // Stands in for Android.Views.LayoutInflater: builds the views of an Android XML layout file.
 //
 // Resources, as the Android build would package them: the host registers once
-//     LayoutInflater.RegisterResources(typeof(EvlaTro.Resource), "<...>/005_EvlaTro/Resources");
+//     LayoutInflater.RegisterResources(typeof(EvlaTro.Resource), "<...>/EvlaTro/Resources");
 // The Resource class is the one aapt generates: nested classes Layout, Id, Drawable ... holding
 // int fields. Resource.Layout.NAME is read from RESOURCES/layout/NAME.xml, and an attribute
 // android:id="@+id/NAME" (or "@id/NAME") gives the view the id Resource.Id.NAME.
