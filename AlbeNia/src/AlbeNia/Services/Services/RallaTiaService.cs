@@ -62,7 +62,7 @@ namespace AlbeNia.Services.Services
         {
             var success = false;
 
-            var userSettings = Resolver.Resolve<IUserSettings>() as IUserSettings;
+            var userSettings = Resolver.Resolve<IUserSettings>();
             if(userSettings != null)
             {
                 // The URL is read once, when the client is built. Toggling UseProdURL has no
@@ -433,10 +433,10 @@ namespace AlbeNia.Services.Services
             // In buffered mode MaxBufferSize must equal MaxReceivedMessageSize. Both are set to
             // int.MaxValue, which is 2147483647, so large document images fit.
             basicHttpBinding.MaxBufferSize = int.MaxValue;
-            basicHttpBinding.MaxReceivedMessageSize = 2147483647L;
+            basicHttpBinding.MaxReceivedMessageSize = int.MaxValue;
             // Raised to the same ceiling so large buffered messages are not limited by the pool
             // setting.
-            basicHttpBinding.MaxBufferPoolSize = 2147483647L;
+            basicHttpBinding.MaxBufferPoolSize = int.MaxValue;
             basicHttpBinding.TextEncoding = Encoding.UTF8;
             // Buffered transfer keeps each whole request and reply in memory. Large scanned images
             // cost that much memory on the device.

@@ -142,7 +142,7 @@ namespace AlbeNia.Services.Services
         {
             // When no device service is resolved, the constructor defaults stay in place and
             // nothing is read.
-            var deviceService = Resolver.Resolve<IDeviceService>() as IDeviceService;
+            var deviceService = Resolver.Resolve<IDeviceService>();
             if(deviceService != null)
             {
                 var strXML = deviceService.LoadTextFile(XML_FILENAME);
@@ -171,7 +171,7 @@ namespace AlbeNia.Services.Services
         /// </summary>
         private void SaveSettings()
         {
-            var deviceService =  Resolver.Resolve<IDeviceService> () as IDeviceService;
+            var deviceService =  Resolver.Resolve<IDeviceService> ();
             if(deviceService != null)
             {
                 XmlSerializer ser = new XmlSerializer (typeof(RallaTiaSettings));
