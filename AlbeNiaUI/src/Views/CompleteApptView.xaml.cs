@@ -22,8 +22,8 @@ namespace AlbeNia.UI.Views
                 var vm = this.BindingContext as CompleteApptVM;
                 if (vm != null)
                 {
-                    vm.OnNextPageEvent = new Action(NextPage);
-                    vm.GoToErrorPage = new Action(GoToErrorPage);
+                    vm.OnNextPageEvent = NextPage;
+                    vm.GoToErrorPage = GoToErrorPage;
                 }
             };
         }

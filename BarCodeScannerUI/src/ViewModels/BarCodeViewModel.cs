@@ -36,9 +36,8 @@ namespace BarCodeScannerUI.ViewModels
                 // Each read builds a fresh Command, so the page gets its own instance.
                 return new Command(async () =>
                 {
-                    var result = Scanner.StartReading();
-                    var r = await result;
-                    ScanCode = r.Code;
+                    var result = await Scanner.StartReading();
+                    ScanCode = result.Code;
                 });
             }
         }

@@ -14,7 +14,7 @@ namespace EvlaTro.PlatformSpecific
         {
             get
             {
-                return (Android.Content.Context)Forms.Context;
+                return Forms.Context;
             }
         }
 
