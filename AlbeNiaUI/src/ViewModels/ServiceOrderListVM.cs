@@ -169,7 +169,7 @@ namespace AlbeNia.UI.ViewModels
 
                 if (VerifyServiceCall(response))
                 {
-                    List<ServiceOrderSummary> loadedServiceOrders = response.OrderSummaries.Select(entry => entry).ToList();
+                    List<ServiceOrderSummary> loadedServiceOrders = response.OrderSummaries.ToList();
 
                     // A short non-empty page does not stop paging; the next request must come back
                     // empty before CanLoadMore turns false.
@@ -215,19 +215,19 @@ namespace AlbeNia.UI.ViewModels
         /// </summary>
         private bool VerifyServiceCall(MobileAuthenticationDetail authDetails)
         {
-            bool request = false;
+            bool isVerified = false;
 
             if(authDetails != null)
-                request = base.VerifyServiceCall(authDetails);
+                isVerified = base.VerifyServiceCall(authDetails);
 
-            if (request == true)
+            if (isVerified == true)
             {
                 var serviceOrders = authDetails as ServiceOrderSummaries;
 
-                request = serviceOrders != null && serviceOrders.RequestDetail != null && !(serviceOrders.RequestDetail.IndexOf("successfully") < 0);
+                isVerified = serviceOrders != null && serviceOrders.RequestDetail != null && !(serviceOrders.RequestDetail.IndexOf("successfully") < 0);
             }
 
-            return request;
+            return isVerified;
         }
 
         private MobileTaskSearchCriteria CreateSearchCriteria()

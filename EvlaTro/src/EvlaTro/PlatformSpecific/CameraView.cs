@@ -72,12 +72,12 @@ namespace EvlaTro.PlatformSpecific
             {
                 // If the element is some other page type, the doc type and counter stay unset and
                 // the label shows nothing.
-                AlbeNia.UI.Views.CameraView arg = e.NewElement as AlbeNia.UI.Views.CameraView;
-                if (arg != null)
+                AlbeNia.UI.Views.CameraView cameraPage = e.NewElement as AlbeNia.UI.Views.CameraView;
+                if (cameraPage != null)
                 {
-                    this._viewModel = arg.DocumentVM;
-                    this._docType = arg.DocumentVM.CurrentDocType;
-                    this._pageCount = arg.DocumentVM.GetPendingCount(this._docType) + 1;
+                    this._viewModel = cameraPage.DocumentVM;
+                    this._docType = cameraPage.DocumentVM.CurrentDocType;
+                    this._pageCount = cameraPage.DocumentVM.GetPendingCount(this._docType) + 1;
                     this._docTypeString = string.Format("{0} pg {1}", this._docType, this._pageCount);
                 }
                 this._activity = base.Context as Activity;

@@ -23,13 +23,13 @@ namespace EvlaTro.PlatformSpecific
             rootView.DrawingCacheEnabled = true;
             // The drawing cache stays enabled after the call, so later captures reuse it.
             Bitmap captureBitmap = rootView.GetDrawingCache(true);
-            byte[] imageStream;
+            byte[] imageBytes;
             using (var ms = new MemoryStream())
             {
                 captureBitmap.Compress(Bitmap.CompressFormat.Png, 0 /* ignored for PNG */, ms);
-                imageStream = ms.ToArray();
+                imageBytes = ms.ToArray();
             }
-            return imageStream;
+            return imageBytes;
         }
     }
 }
