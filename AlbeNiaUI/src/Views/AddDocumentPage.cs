@@ -71,7 +71,7 @@ namespace AlbeNia.UI.Views
                 HorizontalOptions = LayoutOptions.StartAndExpand
             };
 
-            var _image = new Image
+            var image = new Image
             {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.FillAndExpand,
@@ -82,7 +82,7 @@ namespace AlbeNia.UI.Views
             {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.FillAndExpand,
-                Content = _image
+                Content = image
             };
   
             _mainLayout = new RelativeLayout { Padding = new Thickness(0) };
