@@ -41,6 +41,11 @@ namespace AlbeNia.Tests
             Assert.Contains("toast: John Smith logged in successfully", screen);
             Assert.Contains("== Scheduled Orders ==", screen);
             Assert.Contains("Order 1111111", screen);
+
+            // A demo order has no status history: it opens without an error, for its own order.
+            var order = phone.Do("item 2 2");
+            Assert.DoesNotContain("Data Access Error", order);
+            Assert.Contains("== Add Status 2222222 ==", phone.Do("tab 4", "tap 1"));
         }
 
         [Fact]

@@ -67,8 +67,8 @@ namespace AlbeNia.UI.ViewModels
 
         /// <summary>
         /// Order matters: clearing the shared list first makes the StatusListView getter return the
-        /// local collection, which is filled and then copied to the shared one. With an empty
-        /// statusListView both stay empty.
+        /// local collection, which is filled and then copied to the shared one. With an empty or
+        /// missing statusListView both stay empty.
         /// </summary>
         public ViewStatusVM(IRallaTiaService rallaTiaService, IMessageDialog messageDialog, IUserSettings userSettings, int serviceOrderUID, IEnumerable<ServiceOrderStatus> statusListView)
             : base(rallaTiaService, messageDialog, userSettings)
@@ -76,7 +76,7 @@ namespace AlbeNia.UI.ViewModels
             // NOTE:  We need to clear the shared list because the system might be using the cache data.
             StatusListViews.StatusListView.Clear();
             LoadingMsg = LOADING_MSG;
-            StatusListView.AddRange(statusListView);
+            StatusListView.AddRange(statusListView ?? new List<ServiceOrderStatus>());
             StatusListViews.StatusListView.AddRange(StatusListView);
             // Only used for the add screen's title and data context, e.g. UID 512 gives "Add
             // Status 512".
